@@ -273,10 +273,8 @@ namespace File_Cabinet
                     foreach (FileSystemInfo item in items)
                     {
                         ListViewItem temp = new ListViewItem(item.Name);
-                        // An entry counts as a folder when it has no extension, so a file without
-                        // an extension shows as a folder and a folder whose name has a dot shows
-                        // as a file. Only image 0 entries can be opened by double-click or Enter.
-                        if (item.Extension == "")
+                        // Only image 0 entries can be opened by double-click or Enter.
+                        if (item is DirectoryInfo)
                         {
                             temp.ImageIndex = 0;
                         }
@@ -303,7 +301,7 @@ namespace File_Cabinet
                     foreach (FileSystemInfo item in itemsCab)
                     {
                         ListViewItem temp = new ListViewItem(item.Name);
-                        if (item.Extension == "")
+                        if (item is DirectoryInfo)
                         {
                             temp.ImageIndex = 0;
                         }
@@ -759,7 +757,7 @@ namespace File_Cabinet
                     foreach (FileSystemInfo item in items)
                     {
                         ListViewItem temp = new ListViewItem(item.Name);
-                        if (item.Extension == "")
+                        if (item is DirectoryInfo)
                         {
                             temp.ImageIndex = 0;
                         }
@@ -808,7 +806,7 @@ namespace File_Cabinet
                     foreach (FileSystemInfo item in items)
                     {
                         ListViewItem temp = new ListViewItem(item.Name);
-                        if (item.Extension == "")
+                        if (item is DirectoryInfo)
                         {
                             temp.ImageIndex = 0;
                         }
@@ -854,7 +852,7 @@ namespace File_Cabinet
                     foreach (FileSystemInfo item in items)
                     {
                         ListViewItem temp = new ListViewItem(item.Name);
-                        if (item.Extension == "")
+                        if (item is DirectoryInfo)
                         {
                             temp.ImageIndex = 0;
                         }
@@ -906,7 +904,7 @@ namespace File_Cabinet
                     foreach (FileSystemInfo item in items)
                     {
                         ListViewItem temp = new ListViewItem(item.Name);
-                        if (item.Extension == "")
+                        if (item is DirectoryInfo)
                         {
                             temp.ImageIndex = 0;
                         }
@@ -955,7 +953,7 @@ namespace File_Cabinet
                     foreach (FileSystemInfo item in items)
                     {
                         ListViewItem temp = new ListViewItem(item.Name);
-                        if (item.Extension == "")
+                        if (item is DirectoryInfo)
                         {
                             temp.ImageIndex = 0;
                         }
@@ -1000,7 +998,7 @@ namespace File_Cabinet
                     foreach (FileSystemInfo item in items)
                     {
                         ListViewItem temp = new ListViewItem(item.Name);
-                        if (item.Extension == "")
+                        if (item is DirectoryInfo)
                         {
                             temp.ImageIndex = 0;
                         }
