@@ -51,12 +51,12 @@ namespace File_Cabinet.Tests
         [TearDown]
         public void TearDownFolders()
         {
-            timer.Stop();
             if (form != null)
             {
                 form.Dispose();
                 form = null;
             }
+            timer.Stop();
             foreach (string file in Directory.GetFiles(root, "*", SearchOption.AllDirectories))
             {
                 System.IO.File.SetAttributes(file, FileAttributes.Normal);
