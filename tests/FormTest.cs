@@ -126,7 +126,6 @@ namespace File_Cabinet.Tests
         /// </summary>
         protected void Select(ListView list, string text)
         {
-            list.SelectedItems.Clear();
             foreach (ListViewItem item in list.Items)
             {
                 item.Selected = item.Text == text;

@@ -254,8 +254,7 @@ namespace File_Cabinet.Tests
         [Test]
         public void CheckInReturnsACheckedOutFileAndAsksBeforeMovingANewOne()
         {
-            WriteFile("cabinet/" + Marker("plan.txt"), "old");
-            System.IO.File.SetAttributes(Path.Combine(cab, Marker("plan.txt")), FileAttributes.ReadOnly);
+            System.IO.File.SetAttributes(WriteFile("cabinet/" + Marker("plan.txt"), "old"), FileAttributes.ReadOnly);
             WriteFile("local/plan.txt", "new");
             WriteFile("local/memo.txt", "memo");
             OpenForm(Line("Projects"));
