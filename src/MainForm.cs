@@ -69,7 +69,7 @@ namespace File_Cabinet
                 string line;
                 while ((line = read.ReadLine()) != null)
                 {
-                    string[] temp = line.Split(',');
+                    string[] temp = SplitCsvLine(line);
                     Cabinet item = new Cabinet(temp[0], temp[1], temp[2]);
                     cabinetItems.Add(item);
                     cabinetListView.Items.Add(item.Name, 0);
@@ -96,9 +96,9 @@ namespace File_Cabinet
                 // kept.
                 foreach (Cabinet item in cabinetItems)
                 {
-                    // Fields are joined with bare commas, and LoadCabinetItems splits on every
-                    // comma when reading them back.
-                    write.WriteLine(item.Name + "," + item.CabinetFolder + "," + item.LocalFolder);
+                    // Fields are joined with commas; one that holds a comma or a quote is quoted, so
+                    // SplitCsvLine reads it back whole.
+                    write.WriteLine(CsvField(item.Name) + "," + CsvField(item.CabinetFolder) + "," + CsvField(item.LocalFolder));
                 }
                 write.Close();
             }
@@ -106,6 +106,53 @@ namespace File_Cabinet
             {
                 MessageBox.Show("There was a proplem with the program. Please try restarting/reinstalling to solve the problem. \r\n                                SaveCabinetItems()");
             }
+        }
+
+        /// <summary>
+        /// Quote a Cabinet.csv field that holds a comma or a quote, doubling its quotes.
+        /// </summary>
+        private static string CsvField(string field)
+        {
+            if (field.Contains(",") || field.Contains("\""))
+            {
+                return "\"" + field.Replace("\"", "\"\"") + "\"";
+            }
+            return field;
+        }
+
+        /// <summary>
+        /// Split a Cabinet.csv line on the commas that are not inside a quoted field.
+        /// </summary>
+        private static string[] SplitCsvLine(string line)
+        {
+            List<string> fields = new List<string>();
+            string field = "";
+            bool quoted = false;
+            for (int i = 0; i < line.Length; i++)
+            {
+                if (quoted && line[i] == '"' && i + 1 < line.Length && line[i + 1] == '"')
+                {
+                    //A doubled quote inside a quoted field stands for one quote.
+                    field += '"';
+                    i++;
+                }
+                else if (line[i] == '"' && (quoted || i == 0 || line[i - 1] == ','))
+                {
+                    //Only a quote at the start of a field opens quoting.
+                    quoted = !quoted;
+                }
+                else if (line[i] == ',' && !quoted)
+                {
+                    fields.Add(field);
+                    field = "";
+                }
+                else
+                {
+                    field += line[i];
+                }
+            }
+            fields.Add(field);
+            return fields.ToArray();
         }
 
         /// <summary>
@@ -441,7 +488,7 @@ namespace File_Cabinet
                     {
                         // Each line is handled on its own; a malformed line is counted as an error
                         // and the loop moves on to the next one.
-                        string[] temp = line.Split(',');
+                        string[] temp = SplitCsvLine(line);
 
                         //Check if the cabinet name is duplicate
                         if (CabinetNameDuplicate(temp[0]))
@@ -473,7 +520,7 @@ namespace File_Cabinet
                 read.Close();
                 // The imported cabinets are written to Cabinet.csv right away.
                 SaveCabinetItems();
-                exportFileDialog.FileName = "Cabinet.csv";
+                importFileDialog.FileName = "Cabinet.csv";
                 MessageBox.Show("File import finished.\n\n" +
                                 "RESULTS:\n\n" +
                                 "Success:  " + success.ToString() + "\n\n" +

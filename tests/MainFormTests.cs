@@ -68,6 +68,18 @@ namespace File_Cabinet.Tests
             CollectionAssert.AreEqual(new[] { Line("Projects"), Line("Offers") }, System.IO.File.ReadAllLines(cabinetCsv));
             CollectionAssert.AreEqual(new[] { "notes.txt" }, Names(LocalPane));
             Assert.AreEqual(3, messages.Count);
+
+            // Commas in a name and a folder survive the save and the next start.
+            string commaCab = Folder("cabinet, shared");
+            FillAndClick("Smith, Jones", commaCab, loc, "okButton");
+            Click("addButton_Click");
+            form.Dispose();
+            form = new MainForm();
+            form.Show();
+            CollectionAssert.AreEqual(new[] { "Projects", "Offers", "Smith, Jones" }, Names(Cabinets));
+            Select(Cabinets, "Smith, Jones");
+            Assert.AreEqual(commaCab, Get<Label>("cabinetLabel").Text);
+            Assert.AreEqual(3, messages.Count);
         }
 
         [Test]
@@ -129,15 +141,15 @@ namespace File_Cabinet.Tests
         {
             OpenForm(Line("Projects"));
             string import = Path.Combine(root, "import.csv");
-            System.IO.File.WriteAllLines(import, new[] { Line("Offers"), Line("Projects"), "Ghost," + Path.Combine(root, "missing") + "," + loc, "malformed" });
+            System.IO.File.WriteAllLines(import, new[] { Line("Offers"), Line("Projects"), "Ghost," + Path.Combine(root, "missing") + "," + loc, "malformed", Line("\"Smith, Jones\"") });
             Get<OpenFileDialog>("importFileDialog").FileName = import;
             Answer(DialogResult.OK);
             Call("importFileDialog_FileOk", new CancelEventArgs());
 
-            CollectionAssert.AreEqual(new[] { "Projects", "Offers" }, Names(Cabinets));
-            CollectionAssert.AreEqual(new[] { Line("Projects"), Line("Offers") }, System.IO.File.ReadAllLines(cabinetCsv));
+            CollectionAssert.AreEqual(new[] { "Projects", "Offers", "Smith, Jones" }, Names(Cabinets));
+            CollectionAssert.AreEqual(new[] { Line("Projects"), Line("Offers"), Line("\"Smith, Jones\"") }, System.IO.File.ReadAllLines(cabinetCsv));
             Assert.AreEqual(1, messages.Count);
-            StringAssert.Contains("Success:  1\n\nDuplicates:  1\n\nError:  2", messages[0]);
+            StringAssert.Contains("Success:  2\n\nDuplicates:  1\n\nError:  2", messages[0]);
         }
 
         #endregion
