@@ -1081,8 +1081,7 @@ namespace File_Cabinet
                 // by name.
                 Array.Sort(items, delegate(ListViewItem item1, ListViewItem item2)
                 {
-                    int imageCompare = item1.ImageIndex;
-                    if (imageCompare.CompareTo(item2.ImageIndex) == 0)
+                    if (item1.ImageIndex.CompareTo(item2.ImageIndex) == 0)
                     {
                         return item1.Text.CompareTo(item2.Text);
                     }
