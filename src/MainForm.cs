@@ -833,8 +833,7 @@ namespace File_Cabinet
         {
             try
             {
-                // Character 13 is the Enter key.
-                if (localFolderListView.SelectedItems.Count > 0 && localFolderListView.SelectedItems[0].ImageIndex == 0 && e.KeyChar == (char)13)
+                if (localFolderListView.SelectedItems.Count > 0 && localFolderListView.SelectedItems[0].ImageIndex == 0 && e.KeyChar == (char)Keys.Enter)
                 {
                     //Add the current directory to the back list.
                     localBackList.Add(currentLocalFolder);
@@ -980,8 +979,7 @@ namespace File_Cabinet
         {
             try
             {
-                // Character 13 is the Enter key.
-                if (cabinetFolderListView.SelectedItems.Count > 0 && cabinetFolderListView.SelectedItems[0].ImageIndex == 0 && e.KeyChar == (char)13)
+                if (cabinetFolderListView.SelectedItems.Count > 0 && cabinetFolderListView.SelectedItems[0].ImageIndex == 0 && e.KeyChar == (char)Keys.Enter)
                 {
                     //Add the current directory to the back list.
                     cabinetBackList.Add(currentCabinetFolder);

@@ -208,7 +208,7 @@ namespace File_Cabinet.Tests
             Select(LocalPane, "drafts");
             Call("localFolderListView_KeyPress", new KeyPressEventArgs('x'));
             CollectionAssert.AreEqual(new[] { "drafts" }, Names(LocalPane));
-            Call("localFolderListView_KeyPress", new KeyPressEventArgs((char)13));
+            Call("localFolderListView_KeyPress", new KeyPressEventArgs((char)Keys.Enter));
             CollectionAssert.AreEqual(new[] { "draft.txt" }, Names(LocalPane));
 
             Click("cabinetBackButton_Click");
