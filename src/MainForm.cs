@@ -726,16 +726,16 @@ namespace File_Cabinet
                 if (WindowState == FormWindowState.Maximized)
                 {
                     // The list views grow up to 18 px short of the centre buttons.
-                    int newWidth1 = checkOutButton.Location.X - 18;
+                    int newWidth = checkOutButton.Location.X - 18;
 
-                    localFolderListView.Width = newWidth1;
-                    cabinetFolderListView.Width = newWidth1;
+                    localFolderListView.Width = newWidth;
+                    cabinetFolderListView.Width = newWidth;
                     // The first column widens by the same amount the view widens, so the remaining
                     // space for the second column stays as in the normal layout. For example, with
                     // the button at X 500 the view is 482 wide and the column 250 + 482 - 361 =
                     // 371.
-                    localFolderListView.Columns[0].Width = 250 + newWidth1 - 361;
-                    cabinetFolderListView.Columns[0].Width = 250 + newWidth1 - 361;
+                    localFolderListView.Columns[0].Width = 250 + newWidth - 361;
+                    cabinetFolderListView.Columns[0].Width = 250 + newWidth - 361;
                 }
                 else if (WindowState == FormWindowState.Normal)
                 {
