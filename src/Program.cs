@@ -19,9 +19,9 @@ namespace File_Cabinet
             //Create the cabinet list on a new machine, as MainForm reads and rewrites it.
             string folder = Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData) + "/Norvinia/File Cabinet";
             Directory.CreateDirectory(folder);
-            if (!System.IO.File.Exists(folder + "/Cabinet.csv"))
+            if (!File.Exists(folder + "/Cabinet.csv"))
             {
-                System.IO.File.WriteAllText(folder + "/Cabinet.csv", "");
+                File.WriteAllText(folder + "/Cabinet.csv", "");
             }
 
             Application.EnableVisualStyles();
