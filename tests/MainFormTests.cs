@@ -12,7 +12,7 @@ using NUnit.Framework;
 namespace File_Cabinet.Tests
 {
     /// <summary>
-    /// One test a job of shared/JOBS.md, through MainForm's own handlers.
+    /// The window's jobs, each tested through MainForm's own handlers.
     /// </summary>
     [TestFixture]
     public class MainFormTests : FormTest
